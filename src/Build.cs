@@ -1,0 +1,5 @@
+public class Build
+{
+    public int ID;
+    public int level;
+}

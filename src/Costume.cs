@@ -1,0 +1,5 @@
+public class Costume
+{
+    public int ID;
+    public bool isEquip;
+}

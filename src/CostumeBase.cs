@@ -1,0 +1,5 @@
+public class CostumeBase
+{
+    public int ID;
+    public string spriteName;
+}

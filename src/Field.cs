@@ -1,0 +1,5 @@
+public class Field
+{
+    public int ID;
+    public bool isHere;
+}

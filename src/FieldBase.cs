@@ -1,0 +1,5 @@
+public class FieldBase
+{
+    public int ID;
+    public string spriteName;
+}
