@@ -121,9 +121,7 @@ public class UserData
             {
                 skill = skillList.Find(Skill => Skill.ID == 1);
             }
-            var result = (ObscuredInt)skill.level;
-
-            return result;
+            return skill.level;
         }
     }
 
@@ -145,10 +143,7 @@ public class UserData
                 skill = skillList.Find(Skill => Skill.ID == 1);
             }
 
-            var result = (ObscuredInt)skill.power;
-            result = result + UserData.Instance.GetBuildLevelForPower(9); // 전투 장비
-
-            return result;
+            return skill.power + UserData.Instance.GetBuildLevelForPower(9); // 전투 장비
         }
     }
 
@@ -242,9 +237,7 @@ public class UserData
 
     public string GetSaveData()
     {
-        string jsonDatas = ObscuredPrefs.GetString(PREFS.USER_DATA.ToString());
-
-        return jsonDatas;
+        return ObscuredPrefs.GetString(PREFS.USER_DATA.ToString());
     }
 
     /// <summary>
@@ -253,8 +246,7 @@ public class UserData
     /// </summary>
     public void Load()
     {
-        string jsonDatas = string.Empty;
-        jsonDatas = GetSaveData();
+        string jsonDatas = GetSaveData();
 
         ResetData();
 
@@ -270,8 +262,7 @@ public class UserData
             jsonDatas = GetSaveData();
         }
 
-        var DBData = JsonFx.Json.JsonReader.Deserialize<SaveData>(jsonDatas);
-        DBData.CopyTo(this);
+        JsonFx.Json.JsonReader.Deserialize<SaveData>(jsonDatas).CopyTo(this);
 
         //앱 버전 변경시에만 최신화
         UserData.Instance.clientVersion = Kiwi.Instance.clientVersion;
@@ -310,9 +301,7 @@ public class UserData
         SaveData container = new SaveData();
         container.CopyFrom(this);
 
-        var jsonDatas = JsonFx.Json.JsonWriter.Serialize(container);
-
-        Save(jsonDatas, isFileSave);
+        Save(JsonFx.Json.JsonWriter.Serialize(container), isFileSave);
     }
 
     /// <summary>
@@ -381,9 +370,7 @@ public class UserData
     {
         for (int i = 0; i < 20; i++)
         {
-            string id = (i + 1).ToString();
-            bool isComplete = false;
-            UserData.Instance.AddAchievement(new Achievement(id, (KiwiCommon.ACHIEVEMENT_KIND)i, isComplete));
+            UserData.Instance.AddAchievement(new Achievement((i + 1).ToString(), (KiwiCommon.ACHIEVEMENT_KIND)i, isComplete: false));
         }
     }
 
@@ -562,13 +549,13 @@ public class UserData
         // A max price of zero makes this division yield NaN or infinity rather than throw, so the
         // Lerp below decides the outcome; Mathf.Lerp clamps its factor to 0..1, so overspending
         // past the max still caps at 100.
-        float skillPointPercent = (float)currentSkillAllPrice / (float)maxSkillAllPrice;
+        float skillPointPercent = (float)currentSkillAllPrice / maxSkillAllPrice;
 
         int maxAllyAllPrice = GetMaxAllyAllPrice();
         int currentAllyAllPrice = GetCurrentAllyAllPrice();
         int currentAllyAllPoisonPrice = GetCurrentAllyPoisonPrice();
-        float allyPointPercent = (float)currentAllyAllPrice / (float)maxAllyAllPrice;
-        float allyPoisonPointPercent = (float)currentAllyAllPoisonPrice / (float)maxAllyAllPrice;
+        float allyPointPercent = (float)currentAllyAllPrice / maxAllyAllPrice;
+        float allyPoisonPointPercent = (float)currentAllyAllPoisonPrice / maxAllyAllPrice;
 
         // 스킬 포인트 계산
         int skillPoint = Mathf.CeilToInt(Mathf.Lerp(1, 100, skillPointPercent));
@@ -582,9 +569,7 @@ public class UserData
             allyPoisonPoint = allyPoint + skillPoint;
 
         // 총 포인트 계산
-        int totalPoint = skillPoint + allyPoint - allyPoisonPoint;
-
-        return totalPoint;
+        return skillPoint + allyPoint - allyPoisonPoint;
     }
 
     public string GetMapName()
@@ -804,7 +789,7 @@ public class UserData
         buildBaseList.Clear();
         // Build 0 is added by hand ahead of builds 1 to 16 from CSV, so a list index equals the
         // build ID.
-        buildBaseList.Add(new BuildBase(0, true, 0, 0, BuildBase.PRICE_KIND.CONTRACT, 1, string.Empty, string.Empty, $"Name_Build0_Detail", $"Name_Build0_Detail"));
+        buildBaseList.Add(new BuildBase(0, true, 0, 0, BuildBase.PRICE_KIND.CONTRACT, 1, string.Empty, string.Empty, "Name_Build0_Detail", "Name_Build0_Detail"));
         for (int i = 1; i <= 16; i++)
             buildBaseList.Add(CSVData.GetBuildData(i));
     }
