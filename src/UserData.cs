@@ -119,7 +119,7 @@ public class UserData
 
             if (skill == null)
             {
-                skill = skillList.Find(Skill => Skill.ID == 1);
+                skill = skillList.Find(item => item.ID == 1);
             }
             return skill.level;
         }
@@ -140,7 +140,7 @@ public class UserData
 
             if (skill == null)
             {
-                skill = skillList.Find(Skill => Skill.ID == 1);
+                skill = skillList.Find(item => item.ID == 1);
             }
 
             return skill.power + UserData.Instance.GetBuildLevelForPower(9); // 전투 장비
@@ -379,7 +379,7 @@ public class UserData
     /// </summary>
     public void AddAchievement(Achievement data)
     {
-        Achievement exist = achievement.Find(Achievement => Achievement.Id == data.Id);
+        Achievement exist = achievement.Find(item => item.Id == data.Id);
         if (exist == null)
             achievement.Add(data);
     }
@@ -413,7 +413,7 @@ public class UserData
     {
         int result = 0;
 
-        Skill skill = UserData.Instance.skillList.Find(Skill => Skill.ID == 1);
+        Skill skill = UserData.Instance.skillList.Find(item => item.ID == 1);
         // The loop runs from 0 through 50, so the sum covers 51 level entries.
         for (int i = 0; i <= 50; i++)
         {
@@ -582,15 +582,15 @@ public class UserData
     /// </summary>
     public string GetDress()
     {
-        Costume myCostume = costumeList.Find(Costume => Costume.isEquip == true);
+        Costume myCostume = costumeList.Find(item => item.isEquip == true);
 
         if (myCostume == null)
         {
             return "character_hero";
         }
 
-        CostumeBase CostumeBase = costumeBaseList.Find(CostumeBase => CostumeBase.ID == myCostume.ID);
-        return CostumeBase.spriteName;
+        CostumeBase costumeBase = costumeBaseList.Find(item => item.ID == myCostume.ID);
+        return costumeBase.spriteName;
     }
 
     /// <summary>
@@ -600,7 +600,7 @@ public class UserData
     {
         get
         {
-            Field myField = fieldList.Find(Field => Field.isHere == true);
+            Field myField = fieldList.Find(item => item.isHere == true);
             if (myField == null) { return 0; }
 
             return myField.ID;
@@ -657,23 +657,23 @@ public class UserData
 
     public void UpdateCostumeEquip()
     {
-        Costume Costume = costumeList.Find(Costume => Costume.isEquip == true);
-        if (Costume == null)
+        Costume costume = costumeList.Find(item => item.isEquip == true);
+        if (costume == null)
         {
             equipCostumeID = -1;
             return;
         }
-        equipCostumeID = Costume.ID;
+        equipCostumeID = costume.ID;
     }
 
     public int GetBuildLevel(int ID)
     {
-        Build Build = buildList.Find(Build => Build.ID == ID);
-        if (Build == null)
+        Build build = buildList.Find(item => item.ID == ID);
+        if (build == null)
         {
             return 0;
         }
-        return Build.level;
+        return build.level;
     }
 
     /// <summary>
