@@ -49,7 +49,7 @@ public class CSVData
         return tables[name].FindAll(row => row.Take(keys.Length).SequenceEqual(keys));
     }
 
-    public static int GetCostomeCount()
+    public static int GetCostumeCount()
     {
         return tables["Costume"].Count;
     }

@@ -767,7 +767,7 @@ public class UserData
 
         // 코스튬.CSV
         costumeBaseList.Clear();
-        for (int i = 1; i <= CSVData.GetCostomeCount(); i++)
+        for (int i = 1; i <= CSVData.GetCostumeCount(); i++)
             costumeBaseList.Add(CSVData.GetCostumeData(i));
 
         storeBaseList.Clear();
