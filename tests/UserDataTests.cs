@@ -26,7 +26,7 @@ public class UserDataTests : IDisposable
         Console.SetOut(console);
     }
 
-    private static Skill Skill(int id, int level, Skill.KIND kind = global::Skill.KIND.NORMAL)
+    private static Skill NewSkill(int id, int level, Skill.KIND kind = Skill.KIND.NORMAL)
     {
         return new Skill { ID = id, level = level, kind = kind };
     }
@@ -46,7 +46,7 @@ public class UserDataTests : IDisposable
         userData.coin = 1234;
         userData.ruby = 56;
         userData.TotalCoin = new ScottGarland.BigInteger("123456789012345678901234567890");
-        userData.skillList.Add(Skill(1, 7));
+        userData.skillList.Add(NewSkill(1, 7));
         userData.buildList.Add(new Build { ID = 9, level = 3 });
         userData.costumeList.Add(new Costume { ID = 4, isEquip = true });
         userData.fieldList.Add(new Field { ID = 2, isHere = true });
@@ -118,7 +118,7 @@ public class UserDataTests : IDisposable
         for (int load = 0; load < 2; load++)
         {
             Assert.Equal(44, userData.albumBaseList.Count);
-            Assert.Equal(CSVData.GetCostomeCount(), userData.costumeBaseList.Count);
+            Assert.Equal(CSVData.GetCostumeCount(), userData.costumeBaseList.Count);
             Assert.Contains(userData.costumeBaseList, c => c.ID == 10);
             Assert.Equal(9, userData.storeBaseList.Count);
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, userData.fieldBaseList.Select(f => f.ID));
@@ -164,7 +164,7 @@ public class UserDataTests : IDisposable
     {
         Assert.Equal(1, (int)userData.level);
 
-        userData.skillList.Add(Skill(1, 5));
+        userData.skillList.Add(NewSkill(1, 5));
         userData.buildList.Add(new Build { ID = 9, level = 3 });
         userData.buildList.Add(new Build { ID = 5, level = 2 });
         userData.buildList.Add(new Build { ID = 12, level = 7 });
@@ -185,8 +185,8 @@ public class UserDataTests : IDisposable
     {
         // Skill 1 at half its cost gives 51; allies at half give 50; the poison ally's quarter
         // takes 25 off; the rebirth skill counts for nothing.
-        userData.skillList.Add(Skill(1, 25));
-        userData.skillList.Add(Skill(4, 5, global::Skill.KIND.REBIRTH));
+        userData.skillList.Add(NewSkill(1, 25));
+        userData.skillList.Add(NewSkill(4, 5, Skill.KIND.REBIRTH));
         userData.allyList.Add(new Ally { ID = 1, level = 5 });
         userData.allyList.Add(new Ally { ID = 2, level = 5, isPoison = true });
         userData.coin = 100;
