@@ -288,9 +288,8 @@ public class UserData
             {
                 UserData.Instance.statistics.LoginCount = 1;
             }
-            // The "yyyyMMd" day key has no zero padding on the day, so two different dates can
-            // yield the same string, for example month 1 day 11 and month 11 day 1 both become
-            // 2024111.
+            // The "yyyyMMd" day key is the local date, so a save on another date than the last
+            // save counts one more login.
             if (Defines.GetTimeNow(oldTime).ToString("yyyyMMd") != Defines.GetTimeNow(newTime).ToString("yyyyMMd"))
             {
                 UserData.Instance.statistics.LoginCount += 1;
@@ -540,7 +539,7 @@ public class UserData
     /// <summary>
     /// Result is skillPoint + allyPoint - allyPoisonPoint, with the poison share capped so the
     /// total never goes below zero. Example: skills at half of max cost give Lerp(1,100,0.5)=50.5,
-    /// ceiled to 51; allies at 30% give 30; poison allies at 10% give 10; total 51+30-10 = 71.
+    /// ceiled to 51; allies at 25% give 25; poison allies at 10% give 10; total 51+25-10 = 66.
     /// </summary>
     public int GetRebirthPointNow()
     {
